@@ -48,6 +48,8 @@ namespace ObneLin.Tests
             }
         }
 
+        public InstallerTests() => Dispose();
+
         public void Dispose()
         {
             using (RegistryKey chave = Registry.LocalMachine.OpenSubKey(RegPath, true))
