@@ -22,8 +22,8 @@ namespace ObneLin
             {
                 btnProximo.Enabled = false;
                 btnProximo.Text = "Confirmando...";
-                // A token passed in at construction takes precedence over the text box.
-                string token = !string.IsNullOrWhiteSpace(_tokenInicial) ? _tokenInicial.Trim() : txtTokenInstalacao.Text.Trim();
+                // The code last validated is the one in the text box; Load copies a start-up token into it.
+                string token = txtTokenInstalacao.Text.Trim();
                 if (string.IsNullOrWhiteSpace(token))
                 {
                     MessageBox.Show("Token não encontrado. Volte e valide um código novamente.", "MiviTro Core", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -15,6 +15,7 @@ namespace ObneLin.Tests
         private const string CodigoValido = "fd00031348f89d1d7fb831a8ddec673c";
         private const string CodigoConfirmar = "5b1c2d3e4f5061728394a5b6c7d8e9f0";
         private const string CodigoExpirado = "0e7a11b2c3d4e5f60718293a4b5c6d7e";
+        private const string CodigoDigitado = "843ae6960ad2146b5451817ab7f5c616";
 
         private static int Aba(FrmCadastroWizard frm) => frm.Campo<TabControl>("tabControlPrincipal").SelectedIndex;
 
@@ -242,6 +243,21 @@ namespace ObneLin.Tests
                 Assert.False(segundo.IsDisposed);
             });
             Assert.True(primeiro.IsDisposed);
+        }
+
+        [Fact]
+        public void CodigoDigitadoAposTokenInvalido_ConfirmaOCodigoValidado()
+        {
+            Tela.Wizard(CodigoExpirado, async frm =>
+            {
+                await Tela.Ate(() => Tela.Caixas.Count == 1 && !frm.Campo<Panel>("panTokenBox").Visible);
+                frm.Chamar("lnkMostrarToken_LinkClicked", null, null);
+                frm.Digitar("txtTokenInstalacao", CodigoDigitado);
+                await frm.Clicar("btnValidarToken");
+                await frm.Clicar("btnProximo");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(104, frm.IdDispositivo);
+            });
         }
 
         [Fact]
