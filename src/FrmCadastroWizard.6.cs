@@ -70,7 +70,8 @@ namespace ObneLin
                 }
             }
             catch (Exception ex) { Console.WriteLine("FrmCadastroWizard ConfirmarTokenAsync Erro: " + ex.Message + " Trace: " + ex.StackTrace); MessageBox.Show("Erro de conexão:\n" + ex.Message, "MiviTro Core", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
-            finally { btnProximo.Enabled = true; btnProximo.Text = "✔ Confirmar"; }
+            // A refusal has already returned to step 1, which leaves Próximo as IrParaCorporacao set it.
+            finally { if (tabControlPrincipal.SelectedIndex == TAB_PREVIEW) { btnProximo.Enabled = true; btnProximo.Text = "✔ Confirmar"; } }
         }
     }
 }

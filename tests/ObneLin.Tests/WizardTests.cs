@@ -241,6 +241,8 @@ namespace ObneLin.Tests
                 Assert.Equal(new[] { "Instalação confirmada com sucesso!", "Código de instalação já utilizado." }, Tela.Caixas);
                 Assert.Equal(0, Aba(segundo));
                 Assert.False(segundo.IsDisposed);
+                Assert.False(segundo.Campo<Button>("btnProximo").Enabled);
+                Assert.Equal("Próximo  >", segundo.Texto("btnProximo"));
             });
             Assert.True(primeiro.IsDisposed);
         }
