@@ -35,12 +35,12 @@ namespace ObneLin
                         _tokenIdCorp = Convert.ToInt32(result["idCorporacao"]);
                         _tokenIdUsuario = Convert.ToInt32(result["idUsuario"]);
                         _tokenIdDispositivo = Convert.ToInt32(result["idDispositivo"]);
-                        // Missing text fields become empty strings rather than null.
-                        _tokenEmailCorp = result["emailCorporacao"]?.ToString() ?? "";
-                        _tokenEmailUsuario = result["emailUsuario"]?.ToString() ?? "";
-                        _tokenSenhaUsuario = result["senhaUsuario"]?.ToString() ?? "";
-                        _tokenNomeUsuario = result["nomeUsuario"]?.ToString() ?? "";
-                        _tokenDescDispositivo = result["descricaoDispositivo"]?.ToString() ?? "";
+                        // Missing or null text fields become empty strings.
+                        _tokenEmailCorp = (result.ContainsKey("emailCorporacao") ? result["emailCorporacao"] : null)?.ToString() ?? "";
+                        _tokenEmailUsuario = (result.ContainsKey("emailUsuario") ? result["emailUsuario"] : null)?.ToString() ?? "";
+                        _tokenSenhaUsuario = (result.ContainsKey("senhaUsuario") ? result["senhaUsuario"] : null)?.ToString() ?? "";
+                        _tokenNomeUsuario = (result.ContainsKey("nomeUsuario") ? result["nomeUsuario"] : null)?.ToString() ?? "";
+                        _tokenDescDispositivo = (result.ContainsKey("descricaoDispositivo") ? result["descricaoDispositivo"] : null)?.ToString() ?? "";
                         return true;
                     }
                     return false;

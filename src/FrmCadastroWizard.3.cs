@@ -62,9 +62,9 @@ namespace ObneLin
                         // catch then shows a connection error and btnProximo keeps its previous
                         // state.
                         this._idCorporacaoValidado = Convert.ToInt32(result["idCorporacao"]);
-                        this._descricaoCorporacao = result["descricaoCorporacao"]?.ToString() ?? "";
-                        this._nomePerfil = result["nomePerfil"]?.ToString() ?? "";
-                        this._slogan = result["slogan"]?.ToString() ?? "";
+                        this._descricaoCorporacao = (result.ContainsKey("descricaoCorporacao") ? result["descricaoCorporacao"] : null)?.ToString() ?? "";
+                        this._nomePerfil = (result.ContainsKey("nomePerfil") ? result["nomePerfil"] : null)?.ToString() ?? "";
+                        this._slogan = (result.ContainsKey("slogan") ? result["slogan"] : null)?.ToString() ?? "";
 
                         // --- MENSAGEM DE SUCESSO ---
                         SetStatus("✔", "Acesso validado!", _descricaoCorporacao, Color.FromArgb(16, 185, 129));
@@ -72,7 +72,7 @@ namespace ObneLin
                     }
                     else
                     {
-                        string erro = result != null && result["erro"] != null ? result["erro"].ToString() : "Não foi possível validar os dados.";
+                        string erro = result != null && result.ContainsKey("erro") && result["erro"] != null ? result["erro"].ToString() : "Não foi possível validar os dados.";
                         SetStatus("✕", "Falha na validação", erro, Color.FromArgb(220, 38, 38));
                         btnProximo.Enabled = false;
                     }

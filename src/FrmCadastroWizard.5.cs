@@ -79,8 +79,8 @@ namespace ObneLin
                         IdDispositivo = Convert.ToInt32(result["idDispositivo"]);
                         // When the server omits the user name, the e-mail stands in; a missing QR
                         // code becomes an empty string.
-                        NomeUsuario = result["nomeUsuario"]?.ToString() ?? emailUsu;
-                        QrCodeBase64 = result["qrCodeBase64"]?.ToString() ?? "";
+                        NomeUsuario = (result.ContainsKey("nomeUsuario") ? result["nomeUsuario"] : null)?.ToString() ?? emailUsu;
+                        QrCodeBase64 = (result.ContainsKey("qrCodeBase64") ? result["qrCodeBase64"] : null)?.ToString() ?? "";
 
                         EmailCorporacao = txtEmailCorporacao.Text.Trim();
                         EmailUsuario = emailUsu;
@@ -93,7 +93,7 @@ namespace ObneLin
                     else
                     {
                         // Uses the server's "erro" text when present, otherwise a generic message.
-                        string erro = result != null && result["erro"] != null ? result["erro"].ToString() : "Não foi possível concluir o cadastro.";
+                        string erro = result != null && result.ContainsKey("erro") && result["erro"] != null ? result["erro"].ToString() : "Não foi possível concluir o cadastro.";
                         MessageBox.Show(erro, "MiviTro Core", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }

@@ -48,8 +48,8 @@ namespace ObneLin
                         IdDispositivo = Convert.ToInt32(result["idDispositivo"]);
                         // When the server omits the user name, the name captured during code
                         // validation is used.
-                        NomeUsuario = result["nomeUsuario"]?.ToString() ?? _tokenNomeUsuario;
-                        QrCodeBase64 = result["qrCodeBase64"]?.ToString() ?? "";
+                        NomeUsuario = (result.ContainsKey("nomeUsuario") ? result["nomeUsuario"] : null)?.ToString() ?? _tokenNomeUsuario;
+                        QrCodeBase64 = (result.ContainsKey("qrCodeBase64") ? result["qrCodeBase64"] : null)?.ToString() ?? "";
                         // The e-mails and device description come from the earlier validation
                         // step, not from this response.
                         EmailCorporacao = _tokenEmailCorp;
@@ -63,7 +63,7 @@ namespace ObneLin
                     else
                     {
                         // A null or non-JSON body falls back to the generic message.
-                        string erro = result != null && result["erro"] != null ? result["erro"].ToString() : "Não foi possível confirmar o token.";
+                        string erro = result != null && result.ContainsKey("erro") && result["erro"] != null ? result["erro"].ToString() : "Não foi possível confirmar o token.";
                         MessageBox.Show(erro, "MiviTro Core", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         IrParaCorporacao(false);
                     }

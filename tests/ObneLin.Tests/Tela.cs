@@ -152,17 +152,20 @@ namespace ObneLin.Tests
     }
 
     /// <summary>
-    /// Servidor HTTPS que responde a qualquer requisição com um corpo que não é JSON e conta as conexões.
+    /// Servidor HTTPS que responde a qualquer requisição com o mesmo corpo (por padrão, um que não é JSON)
+    /// e conta as conexões.
     /// Usa o certificado do Portal de testes (stubs/portal.sh).
     /// </summary>
-    internal sealed class ServidorNaoJson : IDisposable
+    internal sealed class ServidorFixo : IDisposable
     {
         private readonly TcpListener escuta = new TcpListener(IPAddress.Loopback, 0);
         private readonly X509Certificate2 certificado;
+        private readonly string resposta;
         public int Conexoes;
 
-        public ServidorNaoJson()
+        public ServidorFixo(string resposta = "<html><body>Em manutenção</body></html>")
         {
+            this.resposta = resposta;
             string pasta = Environment.GetEnvironmentVariable("PORTAL_CERTS") ?? "/tmp/obnelin-portal";
             string pfx = Path.Combine(pasta, "teste.pfx");
             Process.Start(new ProcessStartInfo("openssl", "pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -in servidor.crt -inkey servidor.key -out teste.pfx -passout pass:teste")
@@ -198,7 +201,7 @@ namespace ObneLin.Tests
                     if (linha.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
                         tamanho = int.Parse(linha.Substring(15).Trim());
                 leitor.Read(new char[tamanho], 0, tamanho);
-                byte[] corpo = Encoding.UTF8.GetBytes("<html><body>Em manutenção</body></html>");
+                byte[] corpo = Encoding.UTF8.GetBytes(resposta);
                 byte[] cabecalho = Encoding.ASCII.GetBytes($"HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: {corpo.Length}\r\nConnection: close\r\n\r\n");
                 ssl.Write(cabecalho);
                 ssl.Write(corpo);

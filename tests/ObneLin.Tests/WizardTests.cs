@@ -64,7 +64,7 @@ namespace ObneLin.Tests
         [Fact]
         public void CorpoQueNaoEJson_MostraErroDeConexao()
         {
-            using (var servidor = new ServidorNaoJson())
+            using (var servidor = new ServidorFixo())
             {
                 Tela.Wizard(null, async frm =>
                 {
@@ -76,9 +76,38 @@ namespace ObneLin.Tests
         }
 
         [Fact]
+        public void SucessoSemCamposDeTexto_UsaOsValoresPadraoEConclui()
+        {
+            using (var servidor = new ServidorFixo("{\"sucesso\":true,\"idCorporacao\":1,\"idUsuario\":10,\"idDispositivo\":100}"))
+            {
+                Tela.Wizard(CodigoValido, async frm =>
+                {
+                    await Tela.Ate(() => Aba(frm) == 2 || Tela.Caixas.Count > 0);
+                    Assert.Equal("Usuário: ", frm.Texto("lblTokenUsuario"));
+                    await frm.Clicar("btnProximo");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(new[] { "", "" }, new[] { frm.NomeUsuario, frm.QrCodeBase64 });
+                }, porta: servidor.Porta);
+
+                Tela.Wizard(null, async frm =>
+                {
+                    await ValidarCorporacao(frm);
+                    Assert.Equal("Acesso validado!", frm.Texto("lblStatusTitle"));
+                    await frm.Clicar("btnProximo");
+                    frm.Digitar("txtEmailUsuario", "ana@acme.example");
+                    frm.Digitar("txtSenhaUsuario", "ana-2026");
+                    frm.Digitar("txtDescricaoDispositivo", "Notebook");
+                    await frm.Clicar("btnProximo");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(new[] { "ana@acme.example", "" }, new[] { frm.NomeUsuario, frm.QrCodeBase64 });
+                }, porta: servidor.Porta);
+            }
+        }
+
+        [Fact]
         public void CamposVazios_AvisamENadaEnviam()
         {
-            using (var servidor = new ServidorNaoJson())
+            using (var servidor = new ServidorFixo())
             {
                 Tela.Wizard(null, async frm =>
                 {
