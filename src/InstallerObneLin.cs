@@ -175,6 +175,19 @@ namespace ObneLin
                 Kill(SERVICE_NAME);
                 Kill("ObneLinUp");
 
+                // Remove o serviço que o Committed instalou; o controle de serviços só existe no
+                // Windows, e uma falha aqui não impede a limpeza do registry.
+                try
+                {
+                    if (ServiceController.GetServices().Any(s => s.ServiceName.Equals(SERVICE_NAME, StringComparison.OrdinalIgnoreCase)))
+                        new System.ServiceProcess.ServiceInstaller { ServiceName = SERVICE_NAME, Context = new InstallContext() }.Uninstall(null);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(CLASS_NAME + " InstallerMiviTroCenter_BeforeUninstall Erro: " + ex.Message + " Trace: " + ex.StackTrace);
+                    Log("BeforeUninstall serviço erro: " + ex.Message);
+                }
+
                 LimparTokenDoRegistry();
 
                 Log("BeforeUninstall OK — processos encerrados e registry limpo.");
@@ -288,8 +301,8 @@ namespace ObneLin
                 var ctx = new InstallContext("", cmdArgs);
                 serviceInstaller.Context = ctx;
 
-                // The state dictionary is thrown away, so this install cannot be rolled back, and
-                // uninstall does not remove the service through it.
+                // The state dictionary is thrown away, so this install cannot be rolled back;
+                // BeforeUninstall removes the service by its name.
                 serviceInstaller.Install(new System.Collections.Specialized.ListDictionary());
                 Log("Serviço: ObneLinSvc instalado com sucesso.");
             }
@@ -340,11 +353,11 @@ namespace ObneLin
                         // A missing or null "sucesso" counts as failure. Convert.ToBoolean accepts
                         // a JSON bool or a "true"/"false" string, and any other value throws into
                         // the catch below.
-                        bool sucesso = resultado != null && resultado["sucesso"] != null && Convert.ToBoolean(resultado["sucesso"]);
+                        bool sucesso = resultado != null && resultado.ContainsKey("sucesso") && resultado["sucesso"] != null && Convert.ToBoolean(resultado["sucesso"]);
 
                         if (sucesso) return true;
 
-                        string msgErro = resultado != null && resultado["erro"] != null ? resultado["erro"].ToString() : null;
+                        string msgErro = resultado != null && resultado.ContainsKey("erro") && resultado["erro"] != null ? resultado["erro"].ToString() : null;
 
                         erro = msgErro ?? "Token rejeitado pelo servidor.";
                         return false;
