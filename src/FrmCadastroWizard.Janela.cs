@@ -10,7 +10,7 @@ namespace ObneLin
                 if (e.Button == System.Windows.Forms.MouseButtons.Left)
                 {
                     ReleaseCapture();
-                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
                 }
             }
             catch (Exception ex) { Console.WriteLine("FrmCadastroWizard panHeader_MouseDown Erro: " + ex.Message + " Trace: " + ex.StackTrace); }

@@ -44,9 +44,9 @@ namespace ObneLin
                 // does nothing, so adding a tab needs a new case here.
                 switch (tabControlPrincipal.SelectedIndex)
                 {
-                    case 0: IrParaUsuario(); break;
-                    case 1: await FinalizarCadastroAsync(); break;
-                    case 2: await ConfirmarTokenAsync(); break;
+                    case TAB_CORPORACAO: IrParaUsuario(); break;
+                    case TAB_USUARIO: await FinalizarCadastroAsync(); break;
+                    case TAB_PREVIEW: await ConfirmarTokenAsync(); break;
                 }
             }
             catch (Exception ex) { Console.WriteLine("FrmCadastroWizard btnProximo_Click Erro: " + ex.Message + " Trace: " + ex.StackTrace); }
@@ -58,7 +58,7 @@ namespace ObneLin
             {
                 // Back only works from the user step; from the token step there is no return,
                 // since sign-up has already been submitted.
-                if (tabControlPrincipal.SelectedIndex == 1)
+                if (tabControlPrincipal.SelectedIndex == TAB_USUARIO)
                     IrParaCorporacao(false);
             }
             catch (Exception ex) { Console.WriteLine("FrmCadastroWizard btnVoltar_Click Erro: " + ex.Message + " Trace: " + ex.StackTrace); }
