@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Threading.Tasks;
-using System.Net.Http;
-using System.Text;
-using System.Web.Script.Serialization;
-using System.Drawing.Printing;
-using System.Drawing.Drawing2D;
 
 namespace ObneLin
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Drawing2D;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;

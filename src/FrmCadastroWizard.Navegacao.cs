@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
-using System.Net.Http;
 using System.Windows.Forms;
-using System.Web.Script.Serialization;
 
 namespace ObneLin
 {

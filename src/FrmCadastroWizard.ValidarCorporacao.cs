@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Net.Http;
 using System.Text;
-using System.Web.Script.Serialization;
 using System.Windows.Forms;
 
 namespace ObneLin

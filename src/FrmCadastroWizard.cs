@@ -1,23 +1,12 @@
 #region REFERENCES
 
-using ObneLin;
 using ObneLin.Properties;
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
-using System.Management;
-using System.Net.Http;
-using System.Net.Security;
-using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
-using System.Security.Principal;
-using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using Drawing = System.Drawing; 
-using Windows = System.Windows; using SysConfig = System.Configuration;
 
 #endregion
 

@@ -1,15 +1,11 @@
-using ObneLin;
 using System;
 using System.Collections;
 using System.Configuration.Install;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Reflection;
 using System.ServiceProcess;
-using System.Text;
-using System.Web.Script.Serialization;
 
 namespace ObneLin
 {
