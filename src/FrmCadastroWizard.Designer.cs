@@ -32,8 +32,8 @@ namespace ObneLin
             this.tabControlPrincipal = new System.Windows.Forms.TabControl();
             this.tabCorporacao = new System.Windows.Forms.TabPage();
             this.panCredenciaisInfo = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblInfoIcon1 = new System.Windows.Forms.Label();
+            this.lblInfoText1 = new System.Windows.Forms.Label();
             this.lnkMostrarToken = new System.Windows.Forms.LinkLabel();
             this.panCredenciaisCorp = new System.Windows.Forms.Panel();
             this.lblEmailCorpTitle = new System.Windows.Forms.Label();
@@ -391,32 +391,32 @@ namespace ObneLin
 
             // panCredenciaisInfo
             this.panCredenciaisInfo.BackColor = System.Drawing.Color.FromArgb(240, 244, 248);
-            this.panCredenciaisInfo.Controls.Add(this.label1);
-            this.panCredenciaisInfo.Controls.Add(this.label2);
+            this.panCredenciaisInfo.Controls.Add(this.lblInfoIcon1);
+            this.panCredenciaisInfo.Controls.Add(this.lblInfoText1);
             this.panCredenciaisInfo.Location = new System.Drawing.Point(18, 314);
             this.panCredenciaisInfo.Name = "panCredenciaisInfo";
             this.panCredenciaisInfo.Size = new System.Drawing.Size(600, 60);
             this.panCredenciaisInfo.TabIndex = 8;
             this.panCredenciaisInfo.Paint += new System.Windows.Forms.PaintEventHandler(this.panCredenciaisInfo_Paint);
 
-            // label1 (info icon)
-            this.label1.Font = new System.Drawing.Font("Segoe UI Emoji", 14F);
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(37, 99, 235);
-            this.label1.Image = global::ObneLin.Properties.Resources.informa;
-            this.label1.Location = new System.Drawing.Point(14, 16);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(26, 26);
-            this.label1.TabIndex = 0;
+            // lblInfoIcon1
+            this.lblInfoIcon1.Font = new System.Drawing.Font("Segoe UI Emoji", 14F);
+            this.lblInfoIcon1.ForeColor = System.Drawing.Color.FromArgb(37, 99, 235);
+            this.lblInfoIcon1.Image = global::ObneLin.Properties.Resources.informa;
+            this.lblInfoIcon1.Location = new System.Drawing.Point(14, 16);
+            this.lblInfoIcon1.Name = "lblInfoIcon1";
+            this.lblInfoIcon1.Size = new System.Drawing.Size(26, 26);
+            this.lblInfoIcon1.TabIndex = 0;
 
-            // label2 (info text)
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left))));
-            this.label2.Font = new System.Drawing.Font("Segoe UI", 8.5F);
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(71, 85, 105);
-            this.label2.Location = new System.Drawing.Point(50, 12);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(540, 40);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "Se você não souber o e-mail ou senha da sua corporação, entre em contato com o suporte técnico da sua empresa.";
+            // lblInfoText1
+            this.lblInfoText1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left))));
+            this.lblInfoText1.Font = new System.Drawing.Font("Segoe UI", 8.5F);
+            this.lblInfoText1.ForeColor = System.Drawing.Color.FromArgb(71, 85, 105);
+            this.lblInfoText1.Location = new System.Drawing.Point(50, 12);
+            this.lblInfoText1.Name = "lblInfoText1";
+            this.lblInfoText1.Size = new System.Drawing.Size(540, 40);
+            this.lblInfoText1.TabIndex = 1;
+            this.lblInfoText1.Text = "Se você não souber o e-mail ou senha da sua corporação, entre em contato com o suporte técnico da sua empresa.";
 
             // lnkMostrarToken
             this.lnkMostrarToken.ActiveLinkColor = System.Drawing.Color.FromArgb(29, 78, 216);

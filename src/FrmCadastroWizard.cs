@@ -516,8 +516,8 @@ namespace ObneLin
 		private Button btnProximo;
 		private Panel panPrincipal;
 		private Panel panCredenciaisInfo;
-		private Label label1;
-		private Label label2;
+		private Label lblInfoIcon1;
+		private Label lblInfoText1;
 		private Label lblHeaderTitle2;
 		private Label lblImgLeftWin;
 		private Label lblUsuarioEmailCorp;
