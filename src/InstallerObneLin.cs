@@ -176,7 +176,7 @@ namespace ObneLin
                 try
                 {
                     if (ServiceController.GetServices().Any(s => s.ServiceName.Equals(SERVICE_NAME, StringComparison.OrdinalIgnoreCase)))
-                        new System.ServiceProcess.ServiceInstaller { ServiceName = SERVICE_NAME, Context = new InstallContext() }.Uninstall(null);
+                        new ServiceInstaller { ServiceName = SERVICE_NAME, Context = new InstallContext() }.Uninstall(null);
                 }
                 catch (Exception ex)
                 {
@@ -281,7 +281,7 @@ namespace ObneLin
                     Account = ServiceAccount.LocalSystem,
                 };
 
-                var serviceInstaller = new System.ServiceProcess.ServiceInstaller
+                var serviceInstaller = new ServiceInstaller
                 {
                     DisplayName = SERVICE_NAME,
                     Description = "ObneLinSvc — compartilhamento e sincronismo de área de trabalho",
@@ -343,8 +343,7 @@ namespace ObneLin
                     if (resp.IsSuccessStatusCode)
                     {
                         // Deserializa resposta: { sucesso: bool, erro: string }
-                        dynamic resultado = new System.Web.Script.Serialization.JavaScriptSerializer()
-                            .Deserialize<object>(body);
+                        dynamic resultado = serializer.Deserialize<object>(body);
 
                         // A missing or null "sucesso" counts as failure. Convert.ToBoolean accepts
                         // a JSON bool or a "true"/"false" string, and any other value throws into
